@@ -1,0 +1,41 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Collections.Generic;
+using System.Threading;
+
+namespace Blitzkrieg_Mod_Exe
+{
+    class Program
+    {
+        
+        static void Main(string[] args)
+        {
+            StartGame(args.ToList());
+
+            Thread.Sleep(2000);
+            Thread.Sleep(2000);
+        }
+
+        private static bool IsProcessOpen(string name)
+        {
+            return Process.GetProcesses().Any(clsProcess => clsProcess.ProcessName.Contains(name));
+        }
+
+        private static void StartGame(List<string> args)
+        {
+            // Added after the caller's arguments, so these switches always come last on the game's
+            // command line.
+            args.Add("-mod Blitzkrieg");
+            args.Add("-nomovies");
+            var process = new Process();
+            // Arguments are joined with spaces and not quoted, so a passed argument containing
+            // spaces reaches the game split into separate words.
+            var arguments = String.Join(" ", args);
+            process.StartInfo.Arguments = arguments;
+            // Relative path, so the game is looked up in the current working directory.
+            process.StartInfo.FileName = @".\RelicCoH.exe";
+            process.Start();
+        }
+    }
+}
