@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace Blitzkrieg_Mod_Exe
@@ -24,13 +25,17 @@ namespace Blitzkrieg_Mod_Exe
 
         private static void StartGame(List<string> args)
         {
+            // A caller's argument with spaces in it is quoted, its quotes and the backslashes before
+            // them or at its end escaped, so it reaches the game as one word.
+            args = args.Select(arg => arg.Any(Char.IsWhiteSpace)
+                ? "\"" + Regex.Replace(arg, @"(\\*)(?=""|\z)", "$1$1").Replace("\"", "\\\"") + "\"" : arg).ToList();
             // Added after the caller's arguments, so these switches always come last on the game's
             // command line.
             args.Add("-mod Blitzkrieg");
             args.Add("-nomovies");
             var process = new Process();
-            // Arguments are joined with spaces and not quoted, so a passed argument containing
-            // spaces reaches the game split into separate words.
+            // Arguments are joined with spaces, so the switch "-mod Blitzkrieg" reaches the game as
+            // two words.
             var arguments = String.Join(" ", args);
             process.StartInfo.Arguments = arguments;
             // Relative path, so the game is looked up in the current working directory.
