@@ -36,8 +36,7 @@ namespace Blitzkrieg_Mod_Exe
             var process = new Process();
             // Arguments are joined with spaces, so the switch "-mod Blitzkrieg" reaches the game as
             // two words.
-            var arguments = String.Join(" ", args);
-            process.StartInfo.Arguments = arguments;
+            process.StartInfo.Arguments = String.Join(" ", args);
             // Relative path, so the game is looked up in the current working directory.
             process.StartInfo.FileName = @".\RelicCoH.exe";
             process.Start();
